@@ -24,12 +24,10 @@ namespace FutureMocking
 
         private static LoanData FakeMethod()
         {
-            var fakeData = new LoanData()
+            return new LoanData()
             {
                 BasePriceRate = 5
-            }; 
-
-            return fakeData;
+            };
         }
     }
     
@@ -43,9 +41,7 @@ namespace FutureMocking
             };
 
             // With the arrangement active this yields 5 * 10 = 50, so the program prints "$50".
-            var value = data.BasePriceRate * 10;
-            
-            return value;
+            return data.BasePriceRate * 10;
         }
     }
 
