@@ -11,7 +11,7 @@ namespace FutureMocking
             var accessor = new PrivateAccessor(new PricingEngine());
             var pricingEngine = (PricingEngine) accessor.Instance;
             
-            var fakeData = FakeMethod();
+            var fakeData = CreateFakeData();
            
             // IgnoreInstance applies this arrangement to every LoanData, including the one Price
             // creates internally, so the engine reads 5 instead of 10.
@@ -22,7 +22,7 @@ namespace FutureMocking
             Console.WriteLine($"${result}");
         }
 
-        private static LoanData FakeMethod()
+        private static LoanData CreateFakeData()
         {
             return new LoanData()
             {
